@@ -2,9 +2,9 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 using System.Globalization;
-using FirebirdSql.Data.Firebird;
-using FirebirdSql.Data.Firebird.Isql;
-using FirebirdSql.Data.Firebird.Services;
+using FirebirdSql.Data.FirebirdClient;
+using FirebirdSql.Data.Isql;
+using FirebirdSql.Data.Services;
 
 namespace TelreRo.HomeManager.DAL
 {
@@ -88,9 +88,7 @@ namespace TelreRo.HomeManager.DAL
 
             FbConnectionStringBuilder connectionStringBuilder = new FbConnectionStringBuilder();
             connectionStringBuilder.ServerType = FbServerType.Embedded;
-            // Only the connection string gets the upper-cased path. The existence checks and the
-            // cleanup use DatabasePath as given.
-            connectionStringBuilder.Database = DatabasePath.ToUpper(CultureInfo.InvariantCulture);
+            connectionStringBuilder.Database = DatabasePath;
             connectionStringBuilder.UserID = "SYSDBA";
             connectionStringBuilder.Password = "masterkey";
             try
@@ -134,7 +132,7 @@ namespace TelreRo.HomeManager.DAL
                 fbBackup.BackupFiles.Add(new FbBackupFile(toFileName, 2048));
                 fbBackup.Verbose = true;
                 fbBackup.Options = FbBackupFlags.IgnoreLimbo;
-                fbBackup.ServiceOutput += new ServiceOutputEventHandler(ServiceOutput);
+                fbBackup.ServiceOutput += new EventHandler<ServiceOutputEventArgs>(ServiceOutput);
                 fbBackup.Execute();
             }
             catch
@@ -181,7 +179,7 @@ namespace TelreRo.HomeManager.DAL
             // Replace lets the restore overwrite a "_Restored" file left by an earlier run, and
             // Create lets it make one when none exists.
             fbRestore.Options = FbRestoreFlags.Replace | FbRestoreFlags.Create;
-            fbRestore.ServiceOutput += new ServiceOutputEventHandler(ServiceOutput);
+            fbRestore.ServiceOutput += new EventHandler<ServiceOutputEventArgs>(ServiceOutput);
 
             bool ret;
             try
@@ -257,14 +255,14 @@ namespace TelreRo.HomeManager.DAL
             FbCommand command = new FbCommand();
             command.Connection = connection;
 
-            FbScript script = new FbScript(dbScriptPath);
+            FbScript script = FbScript.LoadFromFile(dbScriptPath);
             script.Parse();
             try
             {
                 // Statements run in script order, and the first one that throws stops the rest.
-                foreach (string cmd in script.Results)
+                foreach (FbStatement cmd in script.Results)
                 {
-                    command.CommandText = cmd;
+                    command.CommandText = cmd.Text;
                     command.ExecuteNonQuery();
                 }
             }
@@ -299,7 +297,7 @@ namespace TelreRo.HomeManager.DAL
                 new FbConnection("Database=" + DatabasePath + ";ServerType=1;User=SYSDBA;Password=masterkey");
             connection.Open();
 
-            FbScript script = new FbScript(dbScript);
+            FbScript script = new FbScript(dbScript.ReadToEnd());
             script.Parse();
 
             FbCommand command = new FbCommand();
@@ -307,9 +305,9 @@ namespace TelreRo.HomeManager.DAL
             
             try
             {
-                foreach (string cmd in script.Results)
+                foreach (FbStatement cmd in script.Results)
                 {
-                    command.CommandText = cmd;
+                    command.CommandText = cmd.Text;
                     command.ExecuteNonQuery();
                 }
             }

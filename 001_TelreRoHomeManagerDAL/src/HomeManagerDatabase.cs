@@ -10,7 +10,7 @@ using System.Globalization;
 using System.IO;
 
 using TelreRo.HomeManager.DAL;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using Microsoft.Practices.EnterpriseLibrary.Data;
 
 namespace TelreRo.HomeManager.DAL
@@ -94,13 +94,13 @@ namespace TelreRo.HomeManager.DAL
                         {
                             using (TextReader reader = GetContentsAsStreamReaderFromEmbeddedResource(ConfigurationSettings.AppSettings[s]))
                             {
-                                FirebirdSql.Data.Firebird.Isql.FbScript scr = new FirebirdSql.Data.Firebird.Isql.FbScript(reader);
+                                FirebirdSql.Data.Isql.FbScript scr = new FirebirdSql.Data.Isql.FbScript(reader.ReadToEnd());
                                 scr.Parse();
                                 // Each parsed statement runs on its own command with no explicit
                                 // transaction, so statements run before a failure stay applied.
-                                foreach (string ddl in scr.Results)
+                                foreach (FirebirdSql.Data.Isql.FbStatement ddl in scr.Results)
                                 {
-                                    cmd.CommandText = ddl;
+                                    cmd.CommandText = ddl.Text;
                                     cmd.ExecuteNonQuery();
                                 }
                             }
