@@ -6,7 +6,7 @@ using System.Collections.Specialized;
 using System.Xml.Serialization;
 using MyGeneration.dOOdads;
 using MyGeneration.dOOdads.Exceptions;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 
 

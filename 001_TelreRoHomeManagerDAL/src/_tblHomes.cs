@@ -4,7 +4,7 @@ using System.Collections.Specialized;
 using System.Data;
 using MyGeneration.dOOdads;
 using FirebirdSql.Data;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 
 namespace TelreRo.HomeManager.DAL
 {

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlTypes;
 using FirebirdSql.Data;
-using FirebirdSql.Data.Firebird;
+using FirebirdSql.Data.FirebirdClient;
 using System.Collections;
 using System.Collections.Specialized;
 using MyGeneration.dOOdads;

@@ -67,27 +67,27 @@ namespace TelreRo.HomeManager.DAL
 		/// </summary>
 		protected class Parameters 
 		{
-			public static FirebirdSql.Data.Firebird.FbParameter RepairContactID
+			public static FirebirdSql.Data.FirebirdClient.FbParameter RepairContactID
 			{
 				get
 				{
-					return new FirebirdSql.Data.Firebird.FbParameter("@RepairContactID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0);
+					return new FirebirdSql.Data.FirebirdClient.FbParameter("@RepairContactID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0);
 				}
 			}
 
-			public static FirebirdSql.Data.Firebird.FbParameter Repair_ID
+			public static FirebirdSql.Data.FirebirdClient.FbParameter Repair_ID
 			{
 				get
 				{
-					return new FirebirdSql.Data.Firebird.FbParameter("@Repair_ID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0);
+					return new FirebirdSql.Data.FirebirdClient.FbParameter("@Repair_ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0);
 				}
 			}
 
-			public static FirebirdSql.Data.Firebird.FbParameter Contact_ID
+			public static FirebirdSql.Data.FirebirdClient.FbParameter Contact_ID
 			{
 				get
 				{
-					return new FirebirdSql.Data.Firebird.FbParameter("@Contact_ID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0);
+					return new FirebirdSql.Data.FirebirdClient.FbParameter("@Contact_ID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0);
 				}
 			}
 		}
@@ -560,14 +560,14 @@ namespace TelreRo.HomeManager.DAL
 
 		protected override System.Data.IDbCommand GetInsertCommand()
 		{
-			FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			cmd.CommandType = System.Data.CommandType.StoredProcedure;
 			// The three placeholders are positional. Their order follows CreateParameters:
 			// RepairContactID, Repair_ID, Contact_ID.
 			cmd.CommandText = "EXECUTE PROCEDURE PI_TBLREPAIRCONTACTS (?,?,?)";
 			this.CreateParameters(cmd);
 
-			FirebirdSql.Data.Firebird.FbParameter p;
+			FirebirdSql.Data.FirebirdClient.FbParameter p;
 			p = cmd.Parameters[Parameters.RepairContactID.ParameterName];
 			// The key is InputOutput so that a value the procedure returns for it can be written
 			// back into the row.
@@ -578,12 +578,12 @@ namespace TelreRo.HomeManager.DAL
 	
 		protected override System.Data.IDbCommand GetUpdateCommand()
 		{
-			FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			cmd.CommandType = System.Data.CommandType.StoredProcedure;
 			cmd.CommandText = "EXECUTE PROCEDURE PU_TBLREPAIRCONTACTS (?,?,?)";
 			this.CreateParameters(cmd);
 
-			FirebirdSql.Data.Firebird.FbParameter p;
+			FirebirdSql.Data.FirebirdClient.FbParameter p;
 			p = cmd.Parameters[Parameters.RepairContactID.ParameterName];
 			p.Direction = System.Data.ParameterDirection.InputOutput;
 
@@ -592,12 +592,12 @@ namespace TelreRo.HomeManager.DAL
 	
 		protected override System.Data.IDbCommand GetDeleteCommand()
 		{
-			FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			cmd.CommandType = System.Data.CommandType.StoredProcedure;
 			// Delete binds only the key column, which it reads from the row's current version.
 			cmd.CommandText = "EXECUTE PROCEDURE PD_TBLREPAIRCONTACTS (?)";
 
-			FirebirdSql.Data.Firebird.FbParameter p;
+			FirebirdSql.Data.FirebirdClient.FbParameter p;
 			p = cmd.Parameters.Add(Parameters.RepairContactID);
 			p.SourceColumn = ColumnNames.RepairContactID;
 			p.SourceVersion = System.Data.DataRowVersion.Current;
@@ -610,9 +610,9 @@ namespace TelreRo.HomeManager.DAL
 		/// The parameters are added in the order the procedures expect. SourceColumn ties each one
 		/// to a DataRow column for the update.
 		/// </summary>
-		private System.Data.IDbCommand CreateParameters(FirebirdSql.Data.Firebird.FbCommand cmd)
+		private System.Data.IDbCommand CreateParameters(FirebirdSql.Data.FirebirdClient.FbCommand cmd)
 		{
-			FirebirdSql.Data.Firebird.FbParameter p;
+			FirebirdSql.Data.FirebirdClient.FbParameter p;
 			p = cmd.Parameters.Add(Parameters.RepairContactID);
 			p.SourceColumn = ColumnNames.RepairContactID;
 			p.SourceVersion = System.Data.DataRowVersion.Current;

@@ -63,27 +63,27 @@ namespace TelreRo.HomeManager.DAL
 		/// </summary>
 		protected class Parameters 
 		{
-			public static FirebirdSql.Data.Firebird.FbParameter ServerPropertyID
+			public static FirebirdSql.Data.FirebirdClient.FbParameter ServerPropertyID
 			{
 				get
 				{
-					return new FirebirdSql.Data.Firebird.FbParameter("@ServerPropertyID", FirebirdSql.Data.Firebird.FbDbType.Integer, 0);
+					return new FirebirdSql.Data.FirebirdClient.FbParameter("@ServerPropertyID", FirebirdSql.Data.FirebirdClient.FbDbType.Integer, 0);
 				}
 			}
 
-			public static FirebirdSql.Data.Firebird.FbParameter SpName
+			public static FirebirdSql.Data.FirebirdClient.FbParameter SpName
 			{
 				get
 				{
-					return new FirebirdSql.Data.Firebird.FbParameter("@SpName", FirebirdSql.Data.Firebird.FbDbType.Char, 50);
+					return new FirebirdSql.Data.FirebirdClient.FbParameter("@SpName", FirebirdSql.Data.FirebirdClient.FbDbType.Char, 50);
 				}
 			}
 
-			public static FirebirdSql.Data.Firebird.FbParameter SpValue
+			public static FirebirdSql.Data.FirebirdClient.FbParameter SpValue
 			{
 				get
 				{
-					return new FirebirdSql.Data.Firebird.FbParameter("@SpValue", FirebirdSql.Data.Firebird.FbDbType.Char, 50);
+					return new FirebirdSql.Data.FirebirdClient.FbParameter("@SpValue", FirebirdSql.Data.FirebirdClient.FbDbType.Char, 50);
 				}
 			}
 		}
@@ -557,13 +557,13 @@ namespace TelreRo.HomeManager.DAL
 
 		protected override System.Data.IDbCommand GetInsertCommand()
 		{
-			FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			cmd.CommandType = System.Data.CommandType.StoredProcedure;
 			// The placeholders match CreateParameters in order: ServerPropertyID, SpName, SpValue.
 			cmd.CommandText = "EXECUTE PROCEDURE PI_TBLSERVERPROPERTIES (?,?,?)";
 			this.CreateParameters(cmd);
 
-			FirebirdSql.Data.Firebird.FbParameter p;
+			FirebirdSql.Data.FirebirdClient.FbParameter p;
 			p = cmd.Parameters[Parameters.ServerPropertyID.ParameterName];
 			// The id is InputOutput so a value the procedure returns can be taken back into the
 			// row.
@@ -574,12 +574,12 @@ namespace TelreRo.HomeManager.DAL
 	
 		protected override System.Data.IDbCommand GetUpdateCommand()
 		{
-			FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			cmd.CommandType = System.Data.CommandType.StoredProcedure;
 			cmd.CommandText = "EXECUTE PROCEDURE PU_TBLSERVERPROPERTIES (?,?,?)";
 			this.CreateParameters(cmd);
 
-			FirebirdSql.Data.Firebird.FbParameter p;
+			FirebirdSql.Data.FirebirdClient.FbParameter p;
 			p = cmd.Parameters[Parameters.ServerPropertyID.ParameterName];
 			p.Direction = System.Data.ParameterDirection.InputOutput;
 
@@ -588,12 +588,12 @@ namespace TelreRo.HomeManager.DAL
 	
 		protected override System.Data.IDbCommand GetDeleteCommand()
 		{
-			FirebirdSql.Data.Firebird.FbCommand cmd = new FirebirdSql.Data.Firebird.FbCommand();
+			FirebirdSql.Data.FirebirdClient.FbCommand cmd = new FirebirdSql.Data.FirebirdClient.FbCommand();
 			cmd.CommandType = System.Data.CommandType.StoredProcedure;
 			// Only the key is needed to delete a row. It is read from the row's current version.
 			cmd.CommandText = "EXECUTE PROCEDURE PD_TBLSERVERPROPERTIES (?)";
 
-			FirebirdSql.Data.Firebird.FbParameter p;
+			FirebirdSql.Data.FirebirdClient.FbParameter p;
 			p = cmd.Parameters.Add(Parameters.ServerPropertyID);
 			p.SourceColumn = ColumnNames.ServerPropertyID;
 			p.SourceVersion = System.Data.DataRowVersion.Current;
@@ -606,9 +606,9 @@ namespace TelreRo.HomeManager.DAL
 		/// The parameter order must match the procedure argument order. SourceColumn uses the
 		/// lower-case column names.
 		/// </summary>
-		private System.Data.IDbCommand CreateParameters(FirebirdSql.Data.Firebird.FbCommand cmd)
+		private System.Data.IDbCommand CreateParameters(FirebirdSql.Data.FirebirdClient.FbCommand cmd)
 		{
-			FirebirdSql.Data.Firebird.FbParameter p;
+			FirebirdSql.Data.FirebirdClient.FbParameter p;
 			p = cmd.Parameters.Add(Parameters.ServerPropertyID);
 			p.SourceColumn = ColumnNames.ServerPropertyID;
 			p.SourceVersion = System.Data.DataRowVersion.Current;
