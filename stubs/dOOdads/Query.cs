@@ -11,20 +11,12 @@ namespace MyGeneration.dOOdads
 	{
 		public enum Operand
 		{
-			Equal,
-			Like
-		}
-
-		public enum Conj
-		{
-			And,
-			Or
+			Equal
 		}
 
 		private string column;
 		private IDataParameter parameter;
 		private Operand operand = Operand.Equal;
-		private Conj conjuction = Conj.And;
 
 		public WhereParameter(string column, IDataParameter parameter)
 		{
@@ -47,12 +39,6 @@ namespace MyGeneration.dOOdads
 		{
 			get { return this.operand; }
 			set { this.operand = value; }
-		}
-
-		public Conj Conjuction
-		{
-			get { return this.conjuction; }
-			set { this.conjuction = value; }
 		}
 	}
 
@@ -112,15 +98,8 @@ namespace MyGeneration.dOOdads
 			for (int i = 0; i < this.whereParameters.Count; i++)
 			{
 				WhereParameter where = (WhereParameter)this.whereParameters[i];
-				if (i == 0)
-				{
-					text.Append(" WHERE ");
-				}
-				else
-				{
-					text.Append(where.Conjuction == WhereParameter.Conj.Or ? " OR " : " AND ");
-				}
-				text.Append("\"" + where.Column + "\"" + (where.Operator == WhereParameter.Operand.Like ? " LIKE ?" : " = ?"));
+				text.Append(i == 0 ? " WHERE " : " AND ");
+				text.Append("\"" + where.Column + "\" = ?");
 				values.Add(where.Value);
 			}
 			return this.entity.Load(text.ToString(), values);
