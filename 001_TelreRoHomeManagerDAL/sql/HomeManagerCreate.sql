@@ -110,6 +110,56 @@ BEGIN
 END^
 SET TERM ; ^
 
+/* tblAssetTypes: the entity _tblAssetTypes. */
+CREATE TABLE TBLASSETTYPES (
+	"AssetTypeID" INTEGER NOT NULL PRIMARY KEY,
+	"Description" VARCHAR(50)
+);
+CREATE GENERATOR GEN_TBLASSETTYPES;
+SET TERM ^ ;
+CREATE PROCEDURE PL_TBLASSETTYPES
+RETURNS ("AssetTypeID" INTEGER, "Description" VARCHAR(50))
+AS
+BEGIN
+	FOR SELECT "AssetTypeID", "Description" FROM TBLASSETTYPES
+		INTO :"AssetTypeID", :"Description"
+	DO SUSPEND;
+END^
+CREATE PROCEDURE PK_TBLASSETTYPES (P_KEY INTEGER)
+RETURNS ("AssetTypeID" INTEGER, "Description" VARCHAR(50))
+AS
+BEGIN
+	FOR SELECT "AssetTypeID", "Description" FROM TBLASSETTYPES WHERE "AssetTypeID" = :P_KEY
+		INTO :"AssetTypeID", :"Description"
+	DO SUSPEND;
+END^
+CREATE PROCEDURE PI_TBLASSETTYPES (P_ASSETTYPEID INTEGER, P_DESCRIPTION VARCHAR(50))
+RETURNS (NEW_KEY INTEGER)
+AS
+BEGIN
+	NEW_KEY = :P_ASSETTYPEID;
+	IF (NEW_KEY IS NULL) THEN
+		NEW_KEY = GEN_ID(GEN_TBLASSETTYPES, 1);
+	INSERT INTO TBLASSETTYPES ("AssetTypeID", "Description")
+		VALUES (:NEW_KEY, :P_DESCRIPTION);
+END^
+CREATE PROCEDURE PU_TBLASSETTYPES (P_ASSETTYPEID INTEGER, P_DESCRIPTION VARCHAR(50))
+RETURNS (NEW_KEY INTEGER)
+AS
+BEGIN
+	NEW_KEY = :P_ASSETTYPEID;
+	UPDATE TBLASSETTYPES SET
+		"Description" = :P_DESCRIPTION
+		WHERE "AssetTypeID" = :P_ASSETTYPEID;
+END^
+CREATE PROCEDURE PD_TBLASSETTYPES (P_KEY INTEGER)
+AS
+BEGIN
+	DELETE FROM TBLASSETTYPES WHERE "AssetTypeID" = :P_KEY;
+END^
+SET TERM ; ^
+
+
 /* tblAssets: the entity _tblAssets. */
 CREATE TABLE TBLASSETS (
 	"AssetID" INTEGER NOT NULL PRIMARY KEY,
@@ -140,6 +190,19 @@ RETURNS ("AssetID" INTEGER, "Location_ID" INTEGER, "status_ID" INTEGER, "conditi
 AS
 BEGIN
 	FOR SELECT "AssetID", "Location_ID", "status_ID", "condition_ID", "AssetType_ID", "home_ID", "Description", "CurrentValue", "ReplacementValue", "ManufacturerPhone", "ManufacturerWebsite", "WarrantyExpiration", "WarrantyDetails", "Brand", "ModelNumber", "SerialNumber", "PurchasePrice", "PurchasedAt", "PurchaseDate", "Notes" FROM TBLASSETS
+		INTO :"AssetID", :"Location_ID", :"status_ID", :"condition_ID", :"AssetType_ID", :"home_ID", :"Description", :"CurrentValue", :"ReplacementValue", :"ManufacturerPhone", :"ManufacturerWebsite", :"WarrantyExpiration", :"WarrantyDetails", :"Brand", :"ModelNumber", :"SerialNumber", :"PurchasePrice", :"PurchasedAt", :"PurchaseDate", :"Notes"
+	DO SUSPEND;
+END^
+/* The items whose text columns contain the keyword, in any case (Assets.SearchbyKeyword). */
+CREATE PROCEDURE PS_TBLASSETS (P_KEYWORD VARCHAR(255))
+RETURNS ("AssetID" INTEGER, "Location_ID" INTEGER, "status_ID" INTEGER, "condition_ID" INTEGER, "AssetType_ID" INTEGER, "home_ID" INTEGER, "Description" VARCHAR(255), "CurrentValue" DOUBLE PRECISION, "ReplacementValue" DOUBLE PRECISION, "ManufacturerPhone" VARCHAR(20), "ManufacturerWebsite" VARCHAR(100), "WarrantyExpiration" TIMESTAMP, "WarrantyDetails" BLOB SUB_TYPE 0, "Brand" VARCHAR(50), "ModelNumber" VARCHAR(50), "SerialNumber" VARCHAR(50), "PurchasePrice" DOUBLE PRECISION, "PurchasedAt" VARCHAR(50), "PurchaseDate" TIMESTAMP, "Notes" BLOB SUB_TYPE 0)
+AS
+BEGIN
+	FOR SELECT "AssetID", "Location_ID", "status_ID", "condition_ID", "AssetType_ID", "home_ID", "Description", "CurrentValue", "ReplacementValue", "ManufacturerPhone", "ManufacturerWebsite", "WarrantyExpiration", "WarrantyDetails", "Brand", "ModelNumber", "SerialNumber", "PurchasePrice", "PurchasedAt", "PurchaseDate", "Notes" FROM TBLASSETS
+		WHERE "Description" CONTAINING :P_KEYWORD OR "Brand" CONTAINING :P_KEYWORD
+		OR "ModelNumber" CONTAINING :P_KEYWORD OR "SerialNumber" CONTAINING :P_KEYWORD
+		OR "PurchasedAt" CONTAINING :P_KEYWORD OR "ManufacturerPhone" CONTAINING :P_KEYWORD
+		OR "ManufacturerWebsite" CONTAINING :P_KEYWORD
 		INTO :"AssetID", :"Location_ID", :"status_ID", :"condition_ID", :"AssetType_ID", :"home_ID", :"Description", :"CurrentValue", :"ReplacementValue", :"ManufacturerPhone", :"ManufacturerWebsite", :"WarrantyExpiration", :"WarrantyDetails", :"Brand", :"ModelNumber", :"SerialNumber", :"PurchasePrice", :"PurchasedAt", :"PurchaseDate", :"Notes"
 	DO SUSPEND;
 END^
