@@ -110,7 +110,7 @@ namespace TelreRo.HomeManager
 											
 				Application.Run(new MainView(true));
 			}
-			catch (FirebirdSql.Data.Firebird.FbException fbx)
+			catch (FirebirdSql.Data.FirebirdClient.FbException fbx)
 			{
 				MessageBox.Show("The application has failed to connect to the most recently opened database and must be shut down.  Additional Details: " + fbx.Message) ;
 				Application.Exit() ;

@@ -64,7 +64,7 @@ namespace TelreRo.HomeManager
 				openFileDialog1.InitialDirectory = (Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + @"\Home Manager");
 				this.LoadWindows(showSplash);
 			}
-			catch (FirebirdSql.Data.Firebird.FbException ex)
+			catch (FirebirdSql.Data.FirebirdClient.FbException ex)
 			{
 				throw (ex);
 			}
@@ -513,6 +513,12 @@ namespace TelreRo.HomeManager
 			view.TopLevel = false;
 			view.Dock = panel1.Dock;
 			view.Parent = panel1;
+			// The other views are hidden: under Mono a view docked to fill behind another is
+			// given no room, so bringing it to the front alone leaves it unseen.
+			foreach (Control other in panel1.Controls)
+			{
+				if (other != view) other.Hide();
+			}
 			view.BringToFront();
 			view.Show();
 		}

@@ -238,7 +238,7 @@ namespace TelreRo.HomeManager.UserControls
 				{
 					this.pictures.Save();
 				}
-				catch (FirebirdSql.Data.Firebird.FbException)
+				catch (FirebirdSql.Data.FirebirdClient.FbException)
 				{
 					TelreRo.Common.MessageBoxes.MessageBoxInformation.Show("The picture could not be added.  Please check that an inventory item has been selected before adding pictures.", "Cannot add picture.");
 				}

@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Starts Home Manager as its user would here: under Mono with MONO_IOMAP=all and the Firebird
+# client library on the library path, on a virtual display when there is none. An .hdb path may
+# be given.
+set -euo pipefail
+here=$(cd "$(dirname "$0")/.." && pwd)
+dotnet build "$here/003_TelreRoHomeManager/TelreRo.HomeManager.csproj" -nologo -v quiet >/dev/null
+export MONO_IOMAP=all
+export LD_LIBRARY_PATH="$here/.native${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
+exe="$here/003_TelreRoHomeManager/bin/Debug/HomeManager.exe"
+if [ -n "${DISPLAY:-}" ]; then
+	exec mono "$exe" "$@"
+fi
+exec xvfb-run -a -s "-screen 0 1280x1024x24" mono "$exe" "$@"
