@@ -7,9 +7,5 @@ namespace TelreRo.HomeManager.BLL
 	/// </summary>
 	public class AssetPictures : _tblAssetPictures
 	{
-		public AssetPictures()
-		{
-			this.ConnectionString = HomeManagerDataAccessBase.ConnectionString;
-		}
 	}
 }

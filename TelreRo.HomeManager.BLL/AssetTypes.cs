@@ -7,9 +7,5 @@ namespace TelreRo.HomeManager.BLL
 	/// </summary>
 	public class AssetTypes : _tblAssetTypes
 	{
-		public AssetTypes()
-		{
-			this.ConnectionString = HomeManagerDataAccessBase.ConnectionString;
-		}
 	}
 }

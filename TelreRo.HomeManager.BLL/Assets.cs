@@ -9,11 +9,6 @@ namespace TelreRo.HomeManager.BLL
 	/// </summary>
 	public class Assets : _tblAssets
 	{
-		public Assets()
-		{
-			this.ConnectionString = HomeManagerDataAccessBase.ConnectionString;
-		}
-
 		/// <summary>
 		/// Loads the items whose text columns contain the text, in any case. Each search starts
 		/// from no conditions.

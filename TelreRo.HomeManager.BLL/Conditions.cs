@@ -7,9 +7,5 @@ namespace TelreRo.HomeManager.BLL
 	/// </summary>
 	public class Conditions : _tblCondition
 	{
-		public Conditions()
-		{
-			this.ConnectionString = HomeManagerDataAccessBase.ConnectionString;
-		}
 	}
 }

@@ -7,9 +7,5 @@ namespace TelreRo.HomeManager.BLL
 	/// </summary>
 	public class Locations : _tblLocation
 	{
-		public Locations()
-		{
-			this.ConnectionString = HomeManagerDataAccessBase.ConnectionString;
-		}
 	}
 }

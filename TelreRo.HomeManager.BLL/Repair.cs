@@ -7,9 +7,5 @@ namespace TelreRo.HomeManager.BLL
 	/// </summary>
 	public class Repair : _tblRepair
 	{
-		public Repair()
-		{
-			this.ConnectionString = HomeManagerDataAccessBase.ConnectionString;
-		}
 	}
 }

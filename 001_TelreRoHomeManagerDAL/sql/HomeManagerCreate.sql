@@ -776,6 +776,14 @@ END^
 SET TERM ; ^
 
 
+/* The statuses and conditions a new data file starts with: an item takes one of each. */
+INSERT INTO TBLSTATUS ("statusID", "statusDescription", "order") VALUES (GEN_ID(GEN_TBLSTATUS, 1), 'In use', 1);
+INSERT INTO TBLSTATUS ("statusID", "statusDescription", "order") VALUES (GEN_ID(GEN_TBLSTATUS, 1), 'In storage', 2);
+INSERT INTO TBLSTATUS ("statusID", "statusDescription", "order") VALUES (GEN_ID(GEN_TBLSTATUS, 1), 'Sold', 3);
+INSERT INTO TBLCONDITION ("conditionID", "conditionDescription", "order") VALUES (GEN_ID(GEN_TBLCONDITION, 1), 'New', 1);
+INSERT INTO TBLCONDITION ("conditionID", "conditionDescription", "order") VALUES (GEN_ID(GEN_TBLCONDITION, 1), 'Good', 2);
+INSERT INTO TBLCONDITION ("conditionID", "conditionDescription", "order") VALUES (GEN_ID(GEN_TBLCONDITION, 1), 'Poor', 3);
+
 /* The embedded engine keeps the file open a few seconds after the last detach: the data layer
    detaches and attaches again at once, and reopening a file that is still closing hangs it. */
 ALTER DATABASE SET LINGER TO 5;

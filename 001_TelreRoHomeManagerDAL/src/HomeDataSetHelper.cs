@@ -61,6 +61,8 @@ namespace TelreRo.HomeManager.DAL
                                                                         DBProviderType.Firebird);
                     break;
             }
+            // The entities read and write the data file through this connection.
+            MyGeneration.dOOdads.BusinessEntity.DefaultConnectionString = database.GetConnection().ConnectionString;
 
         }
 

@@ -150,7 +150,7 @@ namespace TelreRo.HomeManager
 			// 
 			this.inventorySummaryListViewControl1.Dock = System.Windows.Forms.DockStyle.Left;
 			this.inventorySummaryListViewControl1.Name = "inventorySummaryListViewControl1";
-			this.inventorySummaryListViewControl1.Size = new System.Drawing.Size(328, 600);
+			this.inventorySummaryListViewControl1.Size = new System.Drawing.Size(260, 600);
 			this.inventorySummaryListViewControl1.TabIndex = 1;
 			// 
 			// panelItem
@@ -292,7 +292,6 @@ namespace TelreRo.HomeManager
 			// 
 			// inventoryForm
 			// 
-			this.AutoScaleBaseSize = new System.Drawing.Size(5, 13);
 			this.ClientSize = new System.Drawing.Size(1120, 640);
 			this.Controls.Add(this.panelItem);
 			this.Controls.Add(this.inventorySummaryListViewControl1);

@@ -45,9 +45,15 @@ namespace MyGeneration.dOOdads
 			set { this.mappingName = value; }
 		}
 
+		/// <summary>
+		/// The connection of the entities whose own ConnectionString is not set; read at each
+		/// use, so they follow it when it changes.
+		/// </summary>
+		public static string DefaultConnectionString = string.Empty;
+
 		public string ConnectionString
 		{
-			get { return this.connectionString; }
+			get { return this.connectionString.Length > 0 ? this.connectionString : DefaultConnectionString; }
 			set { this.connectionString = value; }
 		}
 

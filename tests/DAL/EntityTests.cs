@@ -10,8 +10,8 @@ namespace TelreRo.HomeManager.Tests.DAL
 	/// <summary>
 	/// Each table's entity through its own procedures: a row added with a distinct value in every
 	/// column comes back with them all by key, by LoadAll and by a where parameter, is changed and
-	/// deleted. The entities are abstract: each gets a concrete class here, on the open data file,
-	/// as a caller of the library writes one.
+	/// deleted. The entities are abstract: each gets a concrete class here, as a caller of the
+	/// library writes one; they use the open data file.
 	/// </summary>
 	public class EntityTests : IDisposable
 	{
@@ -27,18 +27,18 @@ namespace TelreRo.HomeManager.Tests.DAL
 			this.files.Dispose();
 		}
 
-		private class Appraisals : _tblAppraisals { public Appraisals() { ConnectionString = HomeManagerDataAccessBase.ConnectionString; } }
-		private class AssetPictures : _tblAssetPictures { public AssetPictures() { ConnectionString = HomeManagerDataAccessBase.ConnectionString; } }
-		private class Assets : _tblAssets { public Assets() { ConnectionString = HomeManagerDataAccessBase.ConnectionString; } }
-		private class Condition : _tblCondition { public Condition() { ConnectionString = HomeManagerDataAccessBase.ConnectionString; } }
-		private class Config : _tblConfig { public Config() { ConnectionString = HomeManagerDataAccessBase.ConnectionString; } }
-		private class Contact : _tblContact { public Contact() { ConnectionString = HomeManagerDataAccessBase.ConnectionString; } }
-		private class Homes : _tblHomes { public Homes() { ConnectionString = HomeManagerDataAccessBase.ConnectionString; } }
-		private class Location : _tblLocation { public Location() { ConnectionString = HomeManagerDataAccessBase.ConnectionString; } }
-		private class Repair : _tblRepair { public Repair() { ConnectionString = HomeManagerDataAccessBase.ConnectionString; } }
-		private class RepairContacts : _tblRepairContacts { public RepairContacts() { ConnectionString = HomeManagerDataAccessBase.ConnectionString; } }
-		private class ServerProperties : _tblServerProperties { public ServerProperties() { ConnectionString = HomeManagerDataAccessBase.ConnectionString; } }
-		private class Status : _tblStatus { public Status() { ConnectionString = HomeManagerDataAccessBase.ConnectionString; } }
+		private class Appraisals : _tblAppraisals { }
+		private class AssetPictures : _tblAssetPictures { }
+		private class Assets : _tblAssets { }
+		private class Condition : _tblCondition { }
+		private class Config : _tblConfig { }
+		private class Contact : _tblContact { }
+		private class Homes : _tblHomes { }
+		private class Location : _tblLocation { }
+		private class Repair : _tblRepair { }
+		private class RepairContacts : _tblRepairContacts { }
+		private class ServerProperties : _tblServerProperties { }
+		private class Status : _tblStatus { }
 
 		/// <summary>
 		/// Gives every column but the key (unless keyGiven) a value of its own, through the
@@ -122,7 +122,9 @@ namespace TelreRo.HomeManager.Tests.DAL
 
 			T all = new T();
 			Assert.True(loadAll(all));
-			Assert.Equal(1, all.RowCount);
+			while ((int)key.GetValue(all) != id && all.MoveNext())
+			{
+			}
 			AssertSameColumns(added, all);
 
 			T found = new T();
