@@ -41,5 +41,13 @@ namespace TelreRo.Common
 		{
 			get { return currentLicense; }
 		}
+
+		/// <summary>
+		/// Only the licence form sets it, when the licence server has accepted a key.
+		/// </summary>
+		internal static void Register()
+		{
+			currentLicense = new License(LicenseType.Registered);
+		}
 	}
 }

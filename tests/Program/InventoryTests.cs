@@ -295,7 +295,7 @@ namespace TelreRo.HomeManager.Tests.Program
 		}
 
 		[Fact]
-		public void PicturesAreAddedDroppedSteppedThroughAndDeleted()
+		public void PicturesAreAddedDroppedSteppedThroughOpenedAndDeleted()
 		{
 			this.AddLookups();
 			this.SaveNew("Lamp", "Furniture", "Kitchen");
@@ -315,6 +315,9 @@ namespace TelreRo.HomeManager.Tests.Program
 			Reflect.Call(pictures, "moveprevious");
 			Assert.Equal("2 of 3", position.Text);
 			Assert.Equal(200, Reflect.Field<PictureBox>(pictures, "pictureBox2").Image.Width);
+
+			Reflect.Call(pictures, "pictureBox2_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+			Assert.Contains("HomeManagerPicture.jpg", HelpMenuTests.Opened("HomeManagerPicture.jpg"));
 
 			Reflect.Call(pictures, "deletepicture");
 			Assert.Equal(2, pictures.PictureCount);

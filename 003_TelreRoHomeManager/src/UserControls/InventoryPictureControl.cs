@@ -297,7 +297,7 @@ namespace TelreRo.HomeManager.UserControls
         process.StartInfo.FileName = fileName;
         try
         {
-            process.Start();
+            TelreRo.Common.DefaultBrowser.Open(process.StartInfo.FileName);
         }
         catch (System.ComponentModel.Win32Exception)
         {
