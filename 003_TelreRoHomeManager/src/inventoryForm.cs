@@ -48,7 +48,7 @@ namespace TelreRo.HomeManager
 			this.inventorySummaryListViewControl1.NewItem += new EventHandler(this.inventorySummaryListViewControl1_NewItem);
 			this.searchBox1.SearchExecuted += new EventHandler(this.searchBox1_SearchExecuted);
 			ApplicationModel.FilterTypeChanged += new EventHandler(this.ApplicationModel_FilterTypeChanged);
-			ApplicationModel.ConnectionStringChanged += new EventHandler(this.ApplicationModel_ConnectionStringChanged);
+			ApplicationModel.ConnectionStringChanged += new EventHandler(this.ApplicationModel_LookupChanged);
 			ApplicationModel.CategoryAdded += new EventHandler(this.ApplicationModel_LookupChanged);
 			ApplicationModel.CategoryEdited += new EventHandler(this.ApplicationModel_LookupChanged);
 			ApplicationModel.CategoryDeleted += new EventHandler(this.ApplicationModel_LookupChanged);
@@ -414,12 +414,6 @@ namespace TelreRo.HomeManager
 
 		private void ApplicationModel_FilterTypeChanged(object sender, System.EventArgs e)
 		{
-			this.LoadFilterValues();
-		}
-
-		private void ApplicationModel_ConnectionStringChanged(object sender, System.EventArgs e)
-		{
-			this.LoadLookups();
 			this.LoadFilterValues();
 		}
 
