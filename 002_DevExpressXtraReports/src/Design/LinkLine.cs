@@ -2,6 +2,8 @@ using System.ComponentModel.Design;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils.Design;
+using DesignerActionList = DevExpress.Utils.Design.DesignerActionList;
+using DesignerActionMethodItem = DevExpress.Utils.Design.DesignerActionMethodItem;
 namespace DevExpress.XtraReports.Design {
 	/// <summary>
 	/// Base for smart-tag rows shown as one link label; each subclass decides what a click runs.
