@@ -19,6 +19,16 @@ namespace DevExpress.XtraEditors
 		{
 			get { return this.properties; }
 		}
+
+		/// <summary>
+		/// Set through CheckState, which raises CheckStateChanged (Mono's CheckBox raises it only
+		/// from CheckState).
+		/// </summary>
+		public new bool Checked
+		{
+			get { return base.Checked; }
+			set { this.CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
+		}
 	}
 }
 
