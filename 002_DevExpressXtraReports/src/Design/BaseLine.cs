@@ -18,8 +18,12 @@ namespace DevExpress.XtraReports.Design {
 		protected BaseLine(DesignerActionItem actionItem, DesignerActionList actionList) {
 			this.actionItem = actionItem;
 			this.actionList = actionList;
+			// Layout waits until the panel gives the line its size, so a docked control keeps the
+			// size it measured.
+			SuspendLayout();
 			Initialize();
 			Controls.AddRange(GetControls());
+			ResumeLayout(false);
 		}
 		protected virtual void Initialize() {
 		}
