@@ -10,4 +10,4 @@ export LD_LIBRARY_PATH="$here/.native${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 export PATH="$here/stubs/xdg-open:$PATH"
 export OPENED_LOG="$here/tests/bin/Debug/opened.log"
 runner=$(ls -d "${NUGET_PACKAGES:-$HOME/.nuget/packages}"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-xvfb-run -a mono "$runner" tests/bin/Debug/HomeManager.Tests.dll -noshadow -parallel none "$@"
+xvfb-run -a mono "$runner" tests/bin/Debug/HomeManager.Tests.dll tests/XtraReports/bin/Debug/XtraReports.Tests.dll -noshadow -parallel none "$@"
