@@ -150,7 +150,9 @@ namespace TelreRo.HomeManager.DAL
         public bool Restore(string fromFileName)
         {
             string oldDataFile = HomeManagerDataAccessBase.DatabasePath;
-            string newDataFile = HomeManagerDataAccessBase.DatabasePath + "_Restored";
+            // Each restore writes a file of its own name: the engine may still hold an earlier
+            // restore's file, by then the data file, under the earlier name.
+            string newDataFile = HomeManagerDataAccessBase.DatabasePath + "_Restored" + Guid.NewGuid().ToString("N");
             FbConnectionStringBuilder connectionStringBuilder = new FbConnectionStringBuilder();
 
             if (HomeManagerDataAccessBase.dbType == DatabaseType.FirebirdEmbedded)
@@ -176,8 +178,8 @@ namespace TelreRo.HomeManager.DAL
             fbRestore.BackupFiles.Add(new FbBackupFile(fromFileName, 2048));
             fbRestore.Verbose = true;
             fbRestore.PageSize = 4096;
-            // Replace lets the restore overwrite a "_Restored" file left by an earlier run, and
-            // Create lets it make one when none exists.
+            // Replace lets the restore overwrite a file of the same name, and Create lets it make
+            // one when none exists.
             fbRestore.Options = FbRestoreFlags.Replace | FbRestoreFlags.Create;
             fbRestore.ServiceOutput += new EventHandler<ServiceOutputEventArgs>(ServiceOutput);
 

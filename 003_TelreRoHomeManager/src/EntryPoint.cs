@@ -225,12 +225,13 @@ namespace TelreRo.HomeManager
 			// Cancel returns null, and Main then keeps the previous file.
 			if (dlg.ShowDialog() == DialogResult.OK)
 			{
-				HomeManagerDatabase createdb = new HomeManagerDatabase(dlg.FileName) ;
+				FileInfo file = new FileInfo(dlg.FileName) ;
+				HomeManagerDatabase createdb = new HomeManagerDatabase(file.FullName) ;
 				createdb.Create() ;
-				mru.Add(dlg.FileName) ;
+				mru.Add(file.FullName) ;
 				usersettings.SaveSetting("mru", mru) ;
 
-				return new FileInfo(dlg.FileName) ;
+				return file ;
 			}
 			else
 			{

@@ -153,6 +153,7 @@ namespace TelreRo.HomeManager
 							all.LoadAll();
 							if (all.RowCount >= 5)
 							{
+								processing.Hide();
 								TrialForm trialform = new TrialForm();
 								trialform.ShowDialog();
 								break;

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using FirebirdSql.Data.FirebirdClient;
 using TelreRo.HomeManager.DAL;
+using TelreRo.HomeManager.Tests.Program;
 using Xunit;
 
 namespace TelreRo.HomeManager.Tests.DAL
@@ -119,6 +120,21 @@ namespace TelreRo.HomeManager.Tests.DAL
 			Assert.Equal(1, new HomeManagerDatabase(path).SchemaVersion());
 			Assert.True(File.Exists(path + "old"));
 			Assert.Equal(path, HomeManagerDataAccessBase.DatabasePath);
+
+			// A second restore in the same process, then a refused one, leave both files whole.
+			database.UpdateSchema(new StringReader("INSERT INTO SCHEMAVERSION (SCHEMAVERSION) VALUES (6);"));
+			database.Backup(backup);
+			database.UpdateSchema(new StringReader("INSERT INTO SCHEMAVERSION (SCHEMAVERSION) VALUES (7);"));
+			Assert.True(database.Restore(backup));
+			string notes = this.files.PathOf("notes.hbk");
+			File.WriteAllText(notes, "not a backup");
+			using (new FormCloser())
+			{
+				Assert.False(database.Restore(notes));
+			}
+
+			Assert.Equal(6, new HomeManagerDatabase(path).SchemaVersion());
+			Assert.Equal(7, Convert.ToInt32(Scalar(path + "old", "SELECT MAX(SCHEMAVERSION) FROM SCHEMAVERSION")));
 		}
 
 		[Fact]

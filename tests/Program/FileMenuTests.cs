@@ -182,7 +182,7 @@ namespace TelreRo.HomeManager.Tests.Program
 		[Fact]
 		public void AnImportStopsAtTheTrialLimitOfAnUnregisteredCopy()
 		{
-			for (int i = 0; i < 4; i++)
+			for (int i = 0; i < 5; i++)
 			{
 				AddAsset("Item " + i);
 			}
@@ -190,6 +190,8 @@ namespace TelreRo.HomeManager.Tests.Program
 			FormCloser closer = Run(new ImportFromHM2005(), "buttonImport_Click", "txtFileName", this.DataFile2005(3));
 
 			Assert.Contains("TrialForm", closer.All());
+			// The progress window is put away before the trial form shows, so it is not left behind.
+			Assert.DoesNotContain("Processing: ", closer.All());
 			Assert.Equal(5, Count());
 		}
 	}

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace TelreRo.HomeManager.Tests.Program
 {
 	/// <summary>
-	/// Answers every window the program opens while a call runs, from the message loop's idle
+	/// Answers every window the program shows while a call runs, from the message loop's idle
 	/// time, so that no test waits on a modal dialog: each window's type and texts are recorded,
 	/// and it is closed with the answer given for its type (Cancel when none is given).
 	/// </summary>
@@ -33,7 +33,7 @@ namespace TelreRo.HomeManager.Tests.Program
 			}
 			foreach (Form form in forms)
 			{
-				if (!form.TopLevel || form.Tag as string == "closing")
+				if (!form.TopLevel || !form.Visible || form.Tag as string == "closing")
 				{
 					continue;
 				}
@@ -49,6 +49,12 @@ namespace TelreRo.HomeManager.Tests.Program
 				this.Seen.Add(form.GetType().Name + ": " + form.Text + " " + fields + Texts(form));
 				if (this.answers.ContainsKey(form.GetType().Name))
 				{
+					// A file dialog takes OK only from its own button, as its user presses it.
+					if ((DialogResult)this.answers[form.GetType().Name] == DialogResult.OK && form.AcceptButton != null)
+					{
+						form.AcceptButton.PerformClick();
+						continue;
+					}
 					form.DialogResult = (DialogResult)this.answers[form.GetType().Name];
 				}
 				form.Close();

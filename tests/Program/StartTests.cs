@@ -102,6 +102,25 @@ namespace TelreRo.HomeManager.Tests.Program
 			Assert.DoesNotContain("MainView", closer.All());
 		}
 
+		[Fact]
+		public void CreateInTheChoiceMakesADataFileUnderTheProposedNameAndOpensIt()
+		{
+			string path = this.files.PathOf("Broken.hdb");
+			File.WriteAllText(path, "not a data file");
+			FormCloser closer = new FormCloser();
+			closer.Answer("DataFileCannotBeOpened", DialogResult.Yes);
+			closer.Answer("DialogForm", DialogResult.OK);
+
+			Start(closer, path);
+
+			string created = HomeManagerDataAccessBase.DatabasePath;
+			Assert.Contains("MainView", closer.All());
+			Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Home Manager"), Path.GetDirectoryName(created));
+			Assert.Equal(1, new HomeManagerDatabase(created).SchemaVersion());
+			Assert.Equal(created, LastOpened());
+			File.Delete(created);
+		}
+
 		private static void Click(MainView view, string text)
 		{
 			ToolBar toolbar = (ToolBar)typeof(MainView).GetField("mainToolbar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
