@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -29,6 +30,17 @@ namespace TelreRo.HomeManager.Tests
 		{
 			FirebirdSql.Data.FirebirdClient.FbConnection.ClearAllPools();
 			Directory.Delete(this.Folder, true);
+			// A finished test's views stay subscribed to the model's static events, and would
+			// answer every later test's changes: they are let go, and the next inventory view
+			// loads its filter as on a first start.
+			foreach (FieldInfo field in typeof(ApplicationModel).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+			{
+				if (typeof(Delegate).IsAssignableFrom(field.FieldType))
+				{
+					field.SetValue(null, null);
+				}
+			}
+			ApplicationModel.FilterType = string.Empty;
 		}
 	}
 }

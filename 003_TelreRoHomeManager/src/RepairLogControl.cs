@@ -248,9 +248,9 @@ namespace TelreRo.HomeManager
             // 
             // RepairLogControl
             // 
+            this.Controls.Add(this.lstRepairLog);
             this.Controls.Add(this.panelLine);
             this.Controls.Add(this.panelToolbar);
-            this.Controls.Add(this.lstRepairLog);
             this.Name = "RepairLogControl";
             this.Size = new System.Drawing.Size(552, 216);
             this.panelToolbar.ResumeLayout(false);

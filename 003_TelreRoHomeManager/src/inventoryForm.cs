@@ -48,6 +48,7 @@ namespace TelreRo.HomeManager
 			this.inventorySummaryListViewControl1.NewItem += new EventHandler(this.inventorySummaryListViewControl1_NewItem);
 			this.searchBox1.SearchExecuted += new EventHandler(this.searchBox1_SearchExecuted);
 			ApplicationModel.FilterTypeChanged += new EventHandler(this.ApplicationModel_FilterTypeChanged);
+			ApplicationModel.SelectedFilterValueChanged += new EventHandler(this.ApplicationModel_SelectedFilterValueChanged);
 			ApplicationModel.ConnectionStringChanged += new EventHandler(this.ApplicationModel_LookupChanged);
 			ApplicationModel.CategoryAdded += new EventHandler(this.ApplicationModel_LookupChanged);
 			ApplicationModel.CategoryEdited += new EventHandler(this.ApplicationModel_LookupChanged);
@@ -415,6 +416,18 @@ namespace TelreRo.HomeManager
 		private void ApplicationModel_FilterTypeChanged(object sender, System.EventArgs e)
 		{
 			this.LoadFilterValues();
+		}
+
+		/// <summary>
+		/// Shows the value that the model sets, as when a saved item takes the filter with it.
+		/// </summary>
+		private void ApplicationModel_SelectedFilterValueChanged(object sender, System.EventArgs e)
+		{
+			LookUpField value = new LookUpField(ApplicationModel.SelectedFilterValue, string.Empty);
+			if (this.cboFilterValue.Items.Contains(value))
+			{
+				this.cboFilterValue.SelectedItem = value;
+			}
 		}
 
 		private void ApplicationModel_LookupChanged(object sender, System.EventArgs e)

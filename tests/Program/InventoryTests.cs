@@ -111,12 +111,17 @@ namespace TelreRo.HomeManager.Tests.Program
 			typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(this.List, new object[] { new ColumnClickEventArgs(1) });
 			Assert.Equal(new string[] { "Table", "Hammer" }, this.Listed(1));
 
+			// A saved item of another value takes the filter, and its box, with it.
+			this.SaveNew("Sofa", "Furniture", "Garage");
+			Assert.Equal("Garage", Reflect.Field<ComboBox>(this.form, "cboFilterValue").Text);
+			Assert.Equal(new string[] { "Sofa", "Saw" }, this.Listed(1));
+
 			this.view.Close();
 			ApplicationModel.FilterType = string.Empty;
 			this.view = new MainView(false);
 			this.view.Show();
 			Reflect.Call(this.view, "openInventoryForm");
-			Assert.Equal("Kitchen", Reflect.Field<ComboBox>(ApplicationModel.InventoryForm, "cboFilterValue").Text);
+			Assert.Equal("Garage", Reflect.Field<ComboBox>(ApplicationModel.InventoryForm, "cboFilterValue").Text);
 		}
 
 		[Fact]
@@ -302,8 +307,16 @@ namespace TelreRo.HomeManager.Tests.Program
 			InventoryPictureControl pictures = Reflect.Field<InventoryPictureControl>(this.form, "inventoryPictureControl1");
 			Label position = Reflect.Field<Label>(pictures, "labelPictureNavIndicator");
 
+			string notes = this.files.PathOf("notes.txt");
+			File.WriteAllText(notes, "not a picture");
+			FormCloser closer = new FormCloser();
+			using (closer)
+			{
+				Reflect.Call(pictures, "AddPicture", notes);
+			}
+			Assert.Contains("The selected file does not appear to be a valid image.", closer.All());
 			Reflect.Call(pictures, "AddPicture", this.Picture("one.png", 100));
-			DataObject dropped = new DataObject(DataFormats.FileDrop, new string[] { this.Picture("two.png", 200), this.Picture("three.png", 300) });
+			DataObject dropped = new DataObject(DataFormats.FileDrop, new string[] { this.Picture("two.png", 200), notes, this.Picture("three.png", 300) });
 			Reflect.Call(pictures, "pictureBox2_DragDrop", null, new DragEventArgs(dropped, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 			Assert.Equal(3, pictures.PictureCount);
 
@@ -356,6 +369,7 @@ namespace TelreRo.HomeManager.Tests.Program
 			}
 			ApplicationModel.SelectedAssetID = ApplicationModel.SelectedAssetID;
 			Assert.Equal("Leaks", repairs.Items[0].SubItems[2].Text);
+			Assert.True(repairs.Top >= Reflect.Field<Panel>(log, "panelToolbar").Bottom);
 
 			using (RepairItemForm edit = new RepairItemForm(Convert.ToInt32(repairs.Items[0].Text)))
 			{

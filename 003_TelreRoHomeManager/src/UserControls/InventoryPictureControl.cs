@@ -231,9 +231,10 @@ namespace TelreRo.HomeManager.UserControls
 				// An ArgumentException from reading the file is taken as an invalid image by the
 				// outer catch. A database error on Save is reported by the inner catch, and the
 				// code after it still runs.
+				byte[] pictureFile = ApplicationModel.ReadBitmap2ByteArray(filename, true);
 				this.pictures.AddNew();
 				this.pictures.Asset_ID = ApplicationModel.SelectedAssetID;
-				this.pictures.PictureFile = ApplicationModel.ReadBitmap2ByteArray(filename, true);
+				this.pictures.PictureFile = pictureFile;
 				try
 				{
 					this.pictures.Save();
@@ -398,7 +399,7 @@ namespace TelreRo.HomeManager.UserControls
         {
           processing.Show();
           System.Windows.Forms.Application.DoEvents();
-          // There is one step per dropped entry, including empty names that are skipped.
+          // There is one step per accepted file.
           processing.MaxIncrement = filename.Length;
           foreach (string fn in filename)
           {
@@ -469,6 +470,8 @@ namespace TelreRo.HomeManager.UserControls
             }
 					}
 				}
+				// Only the accepted names, now at the front, are handed back.
+				Array.Resize(ref filename, i);
 			}
 			return rv;
 		}
