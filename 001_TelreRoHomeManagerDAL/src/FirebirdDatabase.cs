@@ -193,18 +193,23 @@ namespace TelreRo.HomeManager.DAL
 
                 FbConnection.ClearAllPools();
 
-                // File.Move throws if the target exists, so an "old" file left by an earlier
-                // restore is removed first.
-                if (File.Exists(oldDataFile + "old"))
+                // Only an embedded restore writes a file of its own; a server restores its
+                // database in place, and the shared path then names the server.
+                if (HomeManagerDataAccessBase.dbType == DatabaseType.FirebirdEmbedded)
                 {
-                    File.Delete(oldDataFile + "old");
-                }
+                    // File.Move throws if the target exists, so an "old" file left by an earlier
+                    // restore is removed first.
+                    if (File.Exists(oldDataFile + "old"))
+                    {
+                        File.Delete(oldDataFile + "old");
+                    }
 
-                // The current file is kept under its own name plus "old", and the restored copy
-                // takes the original name, so the application opens the restored data at the usual
-                // path.
-                File.Move(oldDataFile, oldDataFile + "old");
-                File.Move(newDataFile, oldDataFile);
+                    // The current file is kept under its own name plus "old", and the restored
+                    // copy takes the original name, so the application opens the restored data at
+                    // the usual path.
+                    File.Move(oldDataFile, oldDataFile + "old");
+                    File.Move(newDataFile, oldDataFile);
+                }
                 ret = true;
             }
             catch (Exception ex)
@@ -257,10 +262,10 @@ namespace TelreRo.HomeManager.DAL
             FbCommand command = new FbCommand();
             command.Connection = connection;
 
-            FbScript script = FbScript.LoadFromFile(dbScriptPath);
-            script.Parse();
             try
             {
+                FbScript script = FbScript.LoadFromFile(dbScriptPath);
+                script.Parse();
                 // Statements run in script order, and the first one that throws stops the rest.
                 foreach (FbStatement cmd in script.Results)
                 {
@@ -299,14 +304,14 @@ namespace TelreRo.HomeManager.DAL
                 new FbConnection("Database=" + DatabasePath + ";ServerType=1;User=SYSDBA;Password=masterkey");
             connection.Open();
 
-            FbScript script = new FbScript(dbScript.ReadToEnd());
-            script.Parse();
-
-            FbCommand command = new FbCommand();
-            command.Connection = connection;
-            
             try
             {
+                FbScript script = new FbScript(dbScript.ReadToEnd());
+                script.Parse();
+
+                FbCommand command = new FbCommand();
+                command.Connection = connection;
+
                 foreach (FbStatement cmd in script.Results)
                 {
                     command.CommandText = cmd.Text;

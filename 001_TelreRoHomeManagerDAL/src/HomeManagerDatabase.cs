@@ -61,7 +61,7 @@ namespace TelreRo.HomeManager.DAL
                 {
                     case DatabaseType.FirebirdServer:
                         serverType = 0;
-                        database = "HomeManagerManager";
+                        database = "HomeManager";
                         server = HomeManagerDataAccessBase.DatabasePath;
                         break;
                     case DatabaseType.FirebirdEmbedded:
@@ -110,7 +110,9 @@ namespace TelreRo.HomeManager.DAL
             }
             catch (Exception e)
             {
+                // The error is shown, then handed on so the caller reports the failed upgrade.
                 MessageBox.Show(e.Message);
+                throw;
             }
             finally
             {

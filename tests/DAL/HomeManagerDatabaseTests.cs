@@ -93,7 +93,7 @@ namespace TelreRo.HomeManager.Tests.DAL
 		}
 
 		[Fact]
-		public void UpdateSchemaBetweenVersionsLeavesACurrentFileAsItIs()
+		public void UpdateSchemaBetweenVersionsLeavesACurrentFileAsItIsAndReportsAFailedUpgrade()
 		{
 			string path = CreateAndOpen(this.files.PathOf("Data.hdb"));
 			HomeManagerDatabase database = new HomeManagerDatabase(path);
@@ -102,6 +102,15 @@ namespace TelreRo.HomeManager.Tests.DAL
 			database.UpdateSchema();
 
 			Assert.Equal(1, database.SchemaVersion());
+
+			// The tests' DbUpdateScript1 is the create script, which fails on an existing file.
+			database.UpdateSchema(new StringReader("UPDATE SCHEMAVERSION SET SCHEMAVERSION = 0;"));
+			FormCloser closer = new FormCloser();
+			using (closer)
+			{
+				database.UpdateSchema();
+			}
+			Assert.Contains("The database schema could not be upgraded to the newer version.", closer.All());
 		}
 
 		[Fact]
