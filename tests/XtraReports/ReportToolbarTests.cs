@@ -177,6 +177,7 @@ namespace TelreRo.HomeManager.Tests.XtraReports
 			object state = Reflect.Call(first, "SaveViewState");
 
 			ReportToolbar second = MarkupToolbar();
+			Reflect.Call(second, "TrackViewState");
 			Reflect.Call(second, "LoadViewState", state);
 
 			Assert.Equal(4, second.Items.Count);
@@ -188,6 +189,7 @@ namespace TelreRo.HomeManager.Tests.XtraReports
 			Assert.Equal("txt", elements[1].Value);
 			Assert.Equal(typeof(ReportToolbarItem), second.Items[3].GetType());
 			Assert.Equal(ReportToolbarItemKind.Custom, second.Items[3].ItemKind);
+			Assert.True(((IStateManager)second.Items[3]).IsTrackingViewState);
 		}
 
 		[Fact]

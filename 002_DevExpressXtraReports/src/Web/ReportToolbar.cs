@@ -386,15 +386,15 @@ namespace DevExpress.XtraReports.Web {
 				} 
 			}
 		}
-		// The second select rule repeats the first with right-aligned text added. Buttons are
-		// fixed at 24 by 24 px.
+		// Text boxes get the select rule with right-aligned text added. Buttons are fixed at 24 by
+		// 24 px.
 		WebControl CreateStyleControl() {
 			WebStyleControl styleControl = new WebStyleControl();
 			string style = Methods.ToString(base.ControlStyle);
 			style += string.Format("border:{0};", "1pt solid dimgray");
 			styleControl.AddStyle(style, "select." + ClassBase);
 			style += string.Format("text-align:{0};", "right");
-			styleControl.AddStyle(style, "select." + ClassBase);
+			styleControl.AddStyle(style, "input." + ClassBase);
 			style = string.Format("width:{0}px; height:{1}px;", 24, 24);
 			styleControl.AddStyle(style, "button." + ClassBase);
 			return styleControl;

@@ -113,7 +113,7 @@ namespace DevExpress.XtraReports.Web {
 				else {
 					IStateManager obj = CreateInstance();
 					obj.LoadViewState(saved[i]);
-					((IList)this).Add(obj);
+					Add(obj);
 				}
 			}
 		}
