@@ -702,6 +702,7 @@ namespace TelreRo.HomeManager
             // A file that cannot be opened as a bitmap throws here, outside the try. Failures
             // after loading return an empty array instead of null.
             System.Drawing.Bitmap image = new System.Drawing.Bitmap(fileName);
+            System.Drawing.Bitmap original = image;
             try
             {
                 if (reSize == true)image = (System.Drawing.Bitmap)ApplicationModel.resizeImage(image);
@@ -717,7 +718,9 @@ namespace TelreRo.HomeManager
             }
             finally
             {
+                // The resized copy and the bitmap read from the file are both released.
                 image.Dispose();
+                original.Dispose();
             }
             #endregion
         }

@@ -43,7 +43,7 @@ namespace TelreRo.HomeManager
 			{
 				// Compares the last three characters case-insensitively. On a mismatch, file stays
 				// null and startup falls back to the most recent file.
-				if (args[0].ToUpper().Substring(args[0].Length - 3, 3) != "HDB")
+				if (!args[0].ToUpper().EndsWith("HDB"))
 				{
 					string s = "The file you are attempting to open is not a Home Manager Database file. " +
 						"Home Manager can only open files with extension .hdb." ;
@@ -262,8 +262,8 @@ namespace TelreRo.HomeManager
 			mru.Add(file.FullName) ;
 			usersettings.SaveSetting("mru", mru) ;
 
-			// Neither mismatch throws. The problem is shown and startup continues with the file
-			// unchanged.
+			// Either mismatch is shown, then thrown, so InitializeDatabase reports a file that
+			// cannot be opened.
 			if (appSchemaVersion != dbSchemaVersion)
 			{
 				if (dbSchemaVersion < appSchemaVersion)
@@ -277,11 +277,13 @@ namespace TelreRo.HomeManager
 					{
 						MessageBox.Show("The database schema could not be upgraded to the newer version.  Changes have been rolled back.  Additional Details: " + ex.Message) ;
 						ExceptionLogger.Log(ex) ;
+						throw ;
 					}
 				}
 				else
 				{
 					MessageBox.Show("The database is a newer version than the application.  The application must be updated to open the database.") ;
+					throw new InvalidOperationException("The database is a newer version than the application.") ;
 				}
 			}
 		}

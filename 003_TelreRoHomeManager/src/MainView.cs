@@ -386,7 +386,7 @@ namespace TelreRo.HomeManager
 				if (process.Id != current.Id)
 				{
 					//Make sure ithat process is from the exe file.
-					if (Assembly.GetExecutingAssembly().Location.Replace("/", @"\") == current.MainModule.FileName)
+					if (Assembly.GetExecutingAssembly().Location.Replace("/", @"\") == process.MainModule.FileName)
 					{
 						//Return the other process instance. 
 						return process;
@@ -527,11 +527,13 @@ namespace TelreRo.HomeManager
 		{
 			frmAbout about = new frmAbout();
 			about.ShowDialog();
+			about.Dispose();
 		}
 
 		private void mnuFileOpen_Click(object sender, System.EventArgs e)
 		{
 			openFileDialog1.Reset();
+			openFileDialog1.InitialDirectory = (Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + @"\Home Manager");
 			openFileDialog1.Title = "Select your database";
 			openFileDialog1.ValidateNames = true;
 			openFileDialog1.CheckFileExists = true;

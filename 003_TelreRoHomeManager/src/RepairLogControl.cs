@@ -81,6 +81,8 @@ namespace TelreRo.HomeManager
 				{
 					components.Dispose();
 				}
+				Application.Idle -=new EventHandler(Application_Idle);
+				ApplicationModel.SelectedAssetIDChanged -=new EventHandler(ApplicationModel_SelectedAssetIDChanged);
 			}
 			base.Dispose( disposing );
 		}

@@ -111,7 +111,8 @@ namespace TelreRo.HomeManager
 
 		private void btnPicture_Click(object sender, System.EventArgs e)
 		{
-			assets.SearchbyKeyword(txtSearch.Text);
+			// The placeholder is no keyword: with it shown, every item is searched for.
+			assets.SearchbyKeyword(txtSearch.Text == " Search your inventory" ? string.Empty : txtSearch.Text);
 
 			// With no subscribers the delegate is null, so it is invoked only when one is
 			// attached.

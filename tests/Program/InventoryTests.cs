@@ -306,6 +306,8 @@ namespace TelreRo.HomeManager.Tests.Program
 			this.SaveNew("Lamp", "Furniture", "Kitchen");
 			InventoryPictureControl pictures = Reflect.Field<InventoryPictureControl>(this.form, "inventoryPictureControl1");
 			Label position = Reflect.Field<Label>(pictures, "labelPictureNavIndicator");
+			Reflect.Call(pictures, "Application_Idle", null, EventArgs.Empty);
+			Assert.False(Reflect.Field<ToolBarButton>(pictures, "toolBarButtonDelete").Enabled);
 
 			string notes = this.files.PathOf("notes.txt");
 			File.WriteAllText(notes, "not a picture");
@@ -316,7 +318,7 @@ namespace TelreRo.HomeManager.Tests.Program
 			}
 			Assert.Contains("The selected file does not appear to be a valid image.", closer.All());
 			Reflect.Call(pictures, "AddPicture", this.Picture("one.png", 100));
-			DataObject dropped = new DataObject(DataFormats.FileDrop, new string[] { this.Picture("two.png", 200), notes, this.Picture("three.png", 300) });
+			DataObject dropped = new DataObject(DataFormats.FileDrop, new string[] { this.Picture("two.png", 200), notes, this.Picture("three.png", 400) });
 			Reflect.Call(pictures, "pictureBox2_DragDrop", null, new DragEventArgs(dropped, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
 			Assert.Equal(3, pictures.PictureCount);
 
@@ -325,6 +327,8 @@ namespace TelreRo.HomeManager.Tests.Program
 			Reflect.Call(pictures, "movenext");
 			Reflect.Call(pictures, "movenext");
 			Assert.Equal("3 of 3", position.Text);
+			PictureBox box = Reflect.Field<PictureBox>(pictures, "pictureBox2");
+			Assert.True(box.Left >= 0 && box.Right <= pictures.Width && box.Bottom <= pictures.Height - 40, box.Bounds + " in " + pictures.Size);
 			Reflect.Call(pictures, "moveprevious");
 			Assert.Equal("2 of 3", position.Text);
 			Assert.Equal(200, Reflect.Field<PictureBox>(pictures, "pictureBox2").Image.Width);
@@ -334,6 +338,23 @@ namespace TelreRo.HomeManager.Tests.Program
 
 			Reflect.Call(pictures, "deletepicture");
 			Assert.Equal(2, pictures.PictureCount);
+			Reflect.Call(pictures, "Application_Idle", null, EventArgs.Empty);
+			Assert.True(Reflect.Field<ToolBarButton>(pictures, "toolBarButtonDelete").Enabled);
+		}
+
+		[Fact]
+		public void AClosedViewLeavesNoControlAnsweringTheModel()
+		{
+			this.view.Close();
+
+			foreach (System.Reflection.FieldInfo field in typeof(ApplicationModel).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static))
+			{
+				Delegate handlers = field.GetValue(null) as Delegate;
+				foreach (Delegate handler in handlers == null ? new Delegate[0] : handlers.GetInvocationList())
+				{
+					Assert.False(handler.Target is UserControl && ((Control)handler.Target).IsDisposed, handler.Target.GetType().Name + " on " + field.Name);
+				}
+			}
 		}
 
 		[Fact]

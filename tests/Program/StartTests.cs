@@ -78,7 +78,7 @@ namespace TelreRo.HomeManager.Tests.Program
 		}
 
 		[Fact]
-		public void ANewerDataFileGivesTheCodesMessage()
+		public void ANewerDataFileOrAFailedUpgradeGivesTheCodesMessageAndTheChoice()
 		{
 			string path = this.NewDataFile("Newer.hdb");
 			new FirebirdDatabase(path).UpdateSchema(new StringReader("INSERT INTO SCHEMAVERSION (SCHEMAVERSION) VALUES (2);"));
@@ -86,6 +86,18 @@ namespace TelreRo.HomeManager.Tests.Program
 			FormCloser closer = Start(path);
 
 			Assert.Contains("The database is a newer version than the application.", closer.All());
+			Assert.Contains("DataFileCannotBeOpened", closer.All());
+			Assert.DoesNotContain("MainView", closer.All());
+
+			// The tests' DbUpdateScript1 is the create script, which fails on an existing file.
+			string older = this.NewDataFile("Older.hdb");
+			new FirebirdDatabase(older).UpdateSchema(new StringReader("UPDATE SCHEMAVERSION SET SCHEMAVERSION = 0;"));
+
+			closer = Start(older);
+
+			Assert.Contains("The database schema could not be upgraded to the newer version.", closer.All());
+			Assert.Contains("DataFileCannotBeOpened", closer.All());
+			Assert.DoesNotContain("MainView", closer.All());
 		}
 
 		[Fact]

@@ -45,8 +45,9 @@ namespace TelreRo.HomeManager.UserControls
     private void Application_Idle(object sender, EventArgs e)
     {
       // Runs on every idle pass, so Add is enabled only while an item with an ID above 0 is
-      // selected.
+      // selected, and Delete only while the item has a picture.
       this.toolBarButtonNew.Enabled = ApplicationModel.SelectedAssetID > 0;
+      this.toolBarButtonDelete.Enabled = this.PictureCount > 0;
     }
 
 		protected override void Dispose( bool disposing )
@@ -57,6 +58,8 @@ namespace TelreRo.HomeManager.UserControls
 				{
 					components.Dispose();
 				}
+				ApplicationModel.SelectedAssetIDChanged -= new EventHandler(ApplicationModel_SelectedAssetIDChanged);
+				System.Windows.Forms.Application.Idle -= new EventHandler(Application_Idle);
 			}
 			base.Dispose( disposing );
 		}
@@ -265,6 +268,7 @@ namespace TelreRo.HomeManager.UserControls
             // this stream is not disposed here.
             System.IO.Stream filestream = new MemoryStream(streambits);
             System.Drawing.Bitmap bitmap = new Bitmap(filestream);
+            if (pictureBox2.Image != null) pictureBox2.Image.Dispose();
             pictureBox2.Image = bitmap;
             this.sizePictureBox();
             currentpictureid = this.pictures.PictureID;
@@ -292,6 +296,7 @@ namespace TelreRo.HomeManager.UserControls
         System.IO.Stream filestream = new MemoryStream(streambits);
         System.Drawing.Bitmap bitmap = new Bitmap(filestream);
         bitmap.Save(fileName, ImageFormat.Jpeg);
+        bitmap.Dispose();
         System.Windows.Forms.Application.DoEvents();
         System.Diagnostics.Process process = new System.Diagnostics.Process();
         process.StartInfo.UseShellExecute = true; 
@@ -320,7 +325,7 @@ namespace TelreRo.HomeManager.UserControls
         // same figure, so change both together.
         float availableheight = this.Height - 40;
         float availablewidth = this.Width;
-        if (img.Height < Height)
+        if (img.Height < availableheight)
         {
           availableheight = img.Height;
         }
@@ -338,8 +343,12 @@ namespace TelreRo.HomeManager.UserControls
           pictureBox2.Width = Convert.ToInt32(availablewidth);
           pictureBox2.Height = Convert.ToInt32(imgheight*(availablewidth/imgwidth));
 
-          pictureBox2.Height = Convert.ToInt32(availableheight);
-          pictureBox2.Width = Convert.ToInt32(imgwidth*(availableheight/imgheight));
+          // A picture still too tall for the room left by its width is fitted by its height.
+          if (pictureBox2.Height > availableheight)
+          {
+            pictureBox2.Height = Convert.ToInt32(availableheight);
+            pictureBox2.Width = Convert.ToInt32(imgwidth*(availableheight/imgheight));
+          }
         }
       }
       this.centerpicturebox();
@@ -371,6 +380,7 @@ namespace TelreRo.HomeManager.UserControls
     private void ApplicationModel_SelectedAssetIDChanged(object sender, EventArgs e)
     {
       currentpictureposition = 0;
+      if (pictureBox2.Image != null) pictureBox2.Image.Dispose();
       pictureBox2.Image = null;
 			// Reloads only the pictures whose Asset_ID equals the selected item. Position stays 0
 			// when there are none, so the label reads "0 of m" with m being 0.

@@ -271,6 +271,11 @@ namespace TelreRo.HomeManager.UserControls
 			{
 				if(components != null)
 					components.Dispose();
+				ApplicationModel.SelectedFilterValueChanged -= new EventHandler(ApplicationModel_SelectedFilterValueChanged);
+				ApplicationModel.AssetDeleted -= new EventHandler(ApplicationModel_AssetDeleted);
+				ApplicationModel.AssetAdded -= new EventHandler(ApplicationModel_AssetAdded);
+				ApplicationModel.AssetEdited -= new EventHandler(ApplicationModel_AssetEdited);
+				ApplicationModel.ConnectionStringChanged -= new EventHandler(ApplicationModel_ConnectionStringChanged);
 			}
 			base.Dispose( disposing );
 		}
@@ -470,8 +475,9 @@ namespace TelreRo.HomeManager.UserControls
 				return;
 
 			// A drag starts on any move while the button is down. The payload is the selected IDs,
-			// comma-separated.
+			// comma-separated. The drag takes the button's release, so the flag is cleared here.
 			this.listView1.DoDragDrop(this.GetItemText(), DragDropEffects.Move);
+			this.mousedown = false;
 		}
 
 		private void listView1_MouseDown_1(object sender, System.Windows.Forms.MouseEventArgs e)
