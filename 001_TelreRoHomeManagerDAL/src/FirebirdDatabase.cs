@@ -28,7 +28,7 @@ namespace TelreRo.HomeManager.DAL
         public string DatabasePath
         {
             get { return databasepath; }
-            set { databasepath = (value); }
+            set { databasepath = value; }
         }
 
         public virtual void Create(string dbScriptPath)
@@ -139,10 +139,7 @@ namespace TelreRo.HomeManager.DAL
             {
                 // Backup never throws. Any failure is reported to the user and the partial output
                 // file is removed.
-                string messsage;
-
-                messsage = "Home Manager was unable to backup your inventory.";
-                MessageBox.Show(messsage, "Failed backup!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Home Manager was unable to backup your inventory.", "Failed backup!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 File.Delete(toFileName);
             }
         }
@@ -172,7 +169,6 @@ namespace TelreRo.HomeManager.DAL
             connectionStringBuilder.UserID = "SYSDBA";
             connectionStringBuilder.Password = "masterkey";
 
-            FbCommand sqlCommand = new FbCommand();
             FbRestore fbRestore = new FbRestore();
             fbRestore.ConnectionString = connectionStringBuilder.ToString();
             fbRestore.BackupFiles.Add(new FbBackupFile(fromFileName, 2048));

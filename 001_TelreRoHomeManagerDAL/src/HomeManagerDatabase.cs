@@ -170,10 +170,10 @@ namespace TelreRo.HomeManager.DAL
             
             // The entry assembly is searched here, while the stream reader method below searches
             // the executing assembly, so the resource must live in the matching assembly.
-            Assembly oAsm = Assembly.GetEntryAssembly();
+            Assembly asm = Assembly.GetEntryAssembly();
 
             using (StreamReader reader = 
-                       new StreamReader(oAsm.GetManifestResourceStream(resourceName)))
+                       new StreamReader(asm.GetManifestResourceStream(resourceName)))
             {
                 try
                 {
@@ -246,7 +246,6 @@ namespace TelreRo.HomeManager.DAL
 
                 Process process= Process.Start(psi);
                 process.WaitForExit();
-                int iexitCode= process.ExitCode;
                 process.Close();
                 
             }
