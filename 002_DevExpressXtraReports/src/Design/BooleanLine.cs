@@ -12,8 +12,7 @@ namespace DevExpress.XtraReports.Design {
 			// Text width plus three glyph widths, e.g. 80-pixel text and a 16-pixel glyph give
 			// 128.
 			size.Width += 3 * glyphSize.Width;
-			int height = glyphSize.Height;
-			size.Height = Math.Max(size.Height, height);
+			size.Height = Math.Max(size.Height, glyphSize.Height);
 			return size;
 		}
 		public BooleanLine(DesignerActionPropertyItem actionItem, DesignerActionList actionList)

@@ -26,7 +26,7 @@ namespace DevExpress.XtraReports.Web {
 		/// has started.
 		/// </summary>
 		public void AddRange(ListElement[] elements) {
-			if(elements == null) throw new ArgumentNullException("listObjects");
+			if(elements == null) throw new ArgumentNullException("elements");
 			foreach(ListElement elem in elements) {
 				Add(elem);
 			}

@@ -149,8 +149,7 @@ namespace DevExpress.XtraReports.Web {
 		}
 		private bool DesignMode {
 			get {
-				bool isDesigning = true;
-				return (this.Site != null && this.Site.DesignMode == isDesigning);
+				return this.Site != null && this.Site.DesignMode;
 			}
 		}
 		[Browsable(true), SRCategory(ReportStringId.CatData), DefaultValue(""), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden), Description("Gets or sets the ReportViewer object which represents a report on a Web page."), Bindable(true)]
@@ -297,11 +296,11 @@ namespace DevExpress.XtraReports.Web {
 				ReportViewerInternal.ForcePSDocument();
 			}
 			Table tbl = new Table ();
-			((WebControl)tbl).BorderWidth = Unit.Pixel (0);
+			tbl.BorderWidth = Unit.Pixel(0);
 			tbl.CellSpacing = 1;
 			tbl.CellPadding = 0;
-			((WebControl)tbl).CopyBaseAttributes (this);
-			tbl.ControlStyle.CopyFrom ((Style)base.ControlStyle);
+			tbl.CopyBaseAttributes(this);
+			tbl.ControlStyle.CopyFrom(base.ControlStyle);
 			TableRow row = new TableRow();
 			tbl.Rows.Add(row);
 			// Items that are set always win; the default layout is used only when Items is empty.

@@ -82,7 +82,7 @@ namespace DevExpress.XtraReports.Web {
 				if (elements == null) {
 					elements = new ListElementCollection();
 					if (IsTrackingViewState)
-						((IStateManager)elements).TrackViewState();
+						elements.TrackViewState();
 				}
 				return elements;
 			}
