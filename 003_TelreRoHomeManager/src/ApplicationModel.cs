@@ -90,12 +90,12 @@ namespace TelreRo.HomeManager
         /// </summary>
         public static void AddStatus(BusinessLayer.LookUpField luf)
         {
-            BusinessLayer.StatusValues loc = new BusinessLayer.StatusValues();
-            loc.AddNew();
-            loc.StatusDescription = luf.Description;
-            loc.Save();
+            BusinessLayer.StatusValues sv = new BusinessLayer.StatusValues();
+            sv.AddNew();
+            sv.StatusDescription = luf.Description;
+            sv.Save();
 
-            luf.Value = loc.StatusID;
+            luf.Value = sv.StatusID;
 
             if (StatusAdded != null) StatusAdded(luf, null);
         }
@@ -105,12 +105,12 @@ namespace TelreRo.HomeManager
         /// </summary>
         public static void AddCondition(BusinessLayer.LookUpField luf)
         {
-            BusinessLayer.Conditions loc = new BusinessLayer.Conditions();
-            loc.AddNew();
-            loc.ConditionDescription = luf.Description;
-            loc.Save();
+            BusinessLayer.Conditions cond = new BusinessLayer.Conditions();
+            cond.AddNew();
+            cond.ConditionDescription = luf.Description;
+            cond.Save();
 
-            luf.Value = loc.ConditionID;
+            luf.Value = cond.ConditionID;
 
             if (ConditionAdded != null) ConditionAdded(luf, null);
         }
@@ -705,7 +705,7 @@ namespace TelreRo.HomeManager
             System.Drawing.Bitmap original = image;
             try
             {
-                if (reSize == true)image = (System.Drawing.Bitmap)ApplicationModel.resizeImage(image);
+                if (reSize)image = (System.Drawing.Bitmap)ApplicationModel.resizeImage(image);
                 System.IO.MemoryStream ms = new System.IO.MemoryStream();
                 // The output is always JPEG, whatever the source format was.
                 image.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);

@@ -51,14 +51,14 @@ namespace TelreRo.HomeManager
 				}
 				else
 				{
-					file = new FileInfo(args[0].ToString()) ;
+					file = new FileInfo(args[0]) ;
 				}
 			}
 			
 			// A new list is the fallback when nothing has been saved under the key yet.
-			mru_dbtype     =      (MostRecentlyUsedList) (TelreRo.Common.MostRecentlyUsedList)usersettings.GetSetting("mru_dbtype", new TelreRo.Common.MostRecentlyUsedList(5)) ;
-			mru_server     =      (MostRecentlyUsedList) (TelreRo.Common.MostRecentlyUsedList)usersettings.GetSetting("mru_server", new TelreRo.Common.MostRecentlyUsedList(5)) ;
-			mru            =      (MostRecentlyUsedList) (TelreRo.Common.MostRecentlyUsedList)usersettings.GetSetting("mru", new TelreRo.Common.MostRecentlyUsedList(5)) ;
+			mru_dbtype     =      (MostRecentlyUsedList)usersettings.GetSetting("mru_dbtype", new TelreRo.Common.MostRecentlyUsedList(5)) ;
+			mru_server     =      (MostRecentlyUsedList)usersettings.GetSetting("mru_server", new TelreRo.Common.MostRecentlyUsedList(5)) ;
+			mru            =      (MostRecentlyUsedList)usersettings.GetSetting("mru", new TelreRo.Common.MostRecentlyUsedList(5)) ;
 
 			// On first run the embedded type is recorded and saved, so the list is never empty
 			// afterwards.

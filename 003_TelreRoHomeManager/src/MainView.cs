@@ -446,7 +446,7 @@ namespace TelreRo.HomeManager
 		{
 			// Dispatch goes by the button caption, so renaming a toolbar button's Text stops its
 			// action. "Main" is saved as "Residence", the value MainView_Load expects.
-			switch (e.Button.Text.ToString())
+			switch (e.Button.Text)
 			{
 				case "Main":
 					openResidenceForm();

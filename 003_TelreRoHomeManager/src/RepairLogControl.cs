@@ -49,11 +49,11 @@ namespace TelreRo.HomeManager
         {
             // Only an asset ID above zero counts as selected; without one, no repair entry can be
             // added.
-            this.menuItemNew.Enabled = (ApplicationModel.SelectedAssetID > 0) ? true : false;
-            this.toolBarButtonNew.Enabled = (ApplicationModel.SelectedAssetID > 0) ? true : false;
-            this.menuItemEdit.Enabled = (this.lstRepairLog.SelectedItems.Count > 0) ? true : false;
-            this.menuItemDelete.Enabled = (this.lstRepairLog.SelectedItems.Count > 0) ? true : false;
-            this.toolBarButtonDelete.Enabled = (this.lstRepairLog.SelectedItems.Count > 0) ? true : false;
+            this.menuItemNew.Enabled = ApplicationModel.SelectedAssetID > 0;
+            this.toolBarButtonNew.Enabled = ApplicationModel.SelectedAssetID > 0;
+            this.menuItemEdit.Enabled = this.lstRepairLog.SelectedItems.Count > 0;
+            this.menuItemDelete.Enabled = this.lstRepairLog.SelectedItems.Count > 0;
+            this.toolBarButtonDelete.Enabled = this.lstRepairLog.SelectedItems.Count > 0;
 
         }
 
@@ -62,9 +62,9 @@ namespace TelreRo.HomeManager
 
         private void lstRepairLog_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
-            this.menuItemEdit.Enabled = (this.lstRepairLog.SelectedItems.Count > 0) ? true : false;
-            this.menuItemDelete.Enabled = (this.lstRepairLog.SelectedItems.Count > 0) ? true : false;
-            this.toolBarButtonDelete.Enabled = (this.lstRepairLog.SelectedItems.Count > 0) ? true : false;
+            this.menuItemEdit.Enabled = this.lstRepairLog.SelectedItems.Count > 0;
+            this.menuItemDelete.Enabled = this.lstRepairLog.SelectedItems.Count > 0;
+            this.toolBarButtonDelete.Enabled = this.lstRepairLog.SelectedItems.Count > 0;
 		}
 
 
@@ -392,9 +392,7 @@ namespace TelreRo.HomeManager
 
         private void deleteentry()
         {
-            DialogResult iAnswer;
-            iAnswer = System.Windows.Forms.MessageBox.Show("Are you sure you want to delete this record?", "Confirm delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            if (iAnswer == DialogResult.Yes)
+            if (System.Windows.Forms.MessageBox.Show("Are you sure you want to delete this record?", "Confirm delete", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 int iRepairID = Convert.ToInt32(this.lstRepairLog.SelectedItems[0].Text);
                 TelreRo.HomeManager.BLL.Repair oRepair = new TelreRo.HomeManager.BLL.Repair();

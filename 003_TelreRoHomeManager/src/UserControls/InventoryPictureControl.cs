@@ -298,12 +298,9 @@ namespace TelreRo.HomeManager.UserControls
         bitmap.Save(fileName, ImageFormat.Jpeg);
         bitmap.Dispose();
         System.Windows.Forms.Application.DoEvents();
-        System.Diagnostics.Process process = new System.Diagnostics.Process();
-        process.StartInfo.UseShellExecute = true; 
-        process.StartInfo.FileName = fileName;
         try
         {
-            TelreRo.Common.DefaultBrowser.Open(process.StartInfo.FileName);
+            TelreRo.Common.DefaultBrowser.Open(fileName);
         }
         catch (System.ComponentModel.Win32Exception)
         {
@@ -373,7 +370,7 @@ namespace TelreRo.HomeManager.UserControls
 	 		// Reloads the rows for the current item so RowCount and the shown picture reflect the
 	 		// deletion before moving.
 	 		ApplicationModel_SelectedAssetIDChanged(null,null);
-			currentpictureposition = savedposition--;
+			currentpictureposition = savedposition;
       moveprevious();
     }
 
@@ -493,10 +490,10 @@ namespace TelreRo.HomeManager.UserControls
 				// Rows can only be stepped forward, so the list is rewound and walked to the
 				// target row. Going back from position 4 rewinds to row 1 and calls MoveNext twice
 				// to land on row 3.
-				int newid = this.currentpictureposition-1;
+				int newposition = this.currentpictureposition-1;
 				this.pictures.Rewind();
 				currentpictureposition = 1;
-        while (newid > currentpictureposition)
+        while (newposition > currentpictureposition)
         {
           this.pictures.MoveNext();
           currentpictureposition++;
