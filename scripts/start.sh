@@ -7,7 +7,7 @@
 # (stubs/xdg-open) recording in stubs/xdg-open/opened.log. An .hdb path may be given.
 set -euo pipefail
 here=$(cd "$(dirname "$0")/.." && pwd)
-dotnet build "$here/003_TelreRoHomeManager/TelreRo.HomeManager.csproj" -nologo -v quiet >/dev/null
+dotnet build "$here/TelreRo.HomeManager/TelreRo.HomeManager.csproj" -nologo -v quiet >/dev/null
 dotnet build "$here/stubs/MailServer/MailServer.csproj" -nologo -v quiet >/dev/null
 dotnet build "$here/stubs/WebServer/WebServer.csproj" -nologo -v quiet >/dev/null
 export MONO_IOMAP=all
@@ -18,7 +18,7 @@ mail_server=$!
 mono "$here/stubs/WebServer/bin/Debug/WebServer.exe" 8765 "${NEWEST_VERSION:-2.0.0}" &
 web_server=$!
 trap 'kill $mail_server $web_server 2>/dev/null || true' EXIT
-exe="$here/003_TelreRoHomeManager/bin/Debug/HomeManager.exe"
+exe="$here/TelreRo.HomeManager/bin/Debug/HomeManager.exe"
 if [ -n "${DISPLAY:-}" ]; then
 	mono "$exe" "$@"
 else
